@@ -2,6 +2,8 @@ using System;
 
 namespace PocketWordBlock.Model
 {
+	public delegate void LetterChangedEventHandler(object sender, LetterChangedEventArgs e);
+
 	/// <summary>
 	/// Summary description for LetterChangedEventHandler.
 	/// </summary>
