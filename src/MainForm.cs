@@ -219,7 +219,6 @@ namespace PocketWordBlock
 				ShowResult();
 				return;
 			}
-			_letter=' ';
 			if (_players[_chooser].IsUserInput)
 			{
 				_balloons[_chooser].UserActive=true;
