@@ -108,6 +108,12 @@ namespace PocketWordBlock
             g2.DrawLine(p,50,50,45,75);
             g2.DrawLine(p,62,50,45,75);
             g2.DrawLine(sp,63,50,46,75);
+
+            g.Dispose();
+            bmp.Dispose();
+            w.Dispose();
+            sp.Dispose();
+            p.Dispose();
         }
 
 

@@ -136,6 +136,7 @@ namespace PocketWordBlock.Model
                 
                 result[woord] = sample;
             }
+            tr.Close();
             _knownWords.Add(letters, result);
             return result;
         }

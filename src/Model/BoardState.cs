@@ -39,6 +39,7 @@ namespace PocketWordBlock.Model
         {
             _boardSize=boardSize;
             _letters=letters;
+            CheckFulness();
         }
 
         public BoardState Clone()
