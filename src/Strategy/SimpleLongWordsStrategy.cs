@@ -85,9 +85,7 @@ namespace PocketWordBlock.Strategy
                 deadLines.Add(bl);
 
             Hashtable scoredLetters=WordFinderUtils.ScoreLetters(words,bl.Content,newLetter);
-            LetterPosition lp;
-            lp=GetPostionFromScores(scoredLetters, bl);
-            return lp;
+            return GetPostionFromScores(scoredLetters, bl);
 
         }
 

@@ -61,8 +61,8 @@ namespace PocketWordBlock.Strategy
             if (scoredLetters.Count==0)
                 return null;
             
-            ICollection keys=(new ArrayList(scoredLetters.Keys));
-            return PositionFromKey((string)((ArrayList)keys)[rnd.Next(keys.Count)],line);
+            ArrayList keys=new ArrayList(scoredLetters.Keys);
+            return PositionFromKey((string)keys[rnd.Next(keys.Count)],line);
         }
 
         public static LetterPosition GetBestLetterPositionFromScores(Hashtable scoredLetters, BoardLine line)
