@@ -34,7 +34,7 @@ namespace PocketWordBlock
 			_panels=new Panel[]{_youPanel,_computerPanel};
 			_balloons=new Balloon[]{_youBalloon,_computerBalloon};
 			_scores=new Label[]{_youScore,_computerScore};
-			for (int p=0;p<2;p++)
+			for (int p=0;p<_panels.Length;p++)
 				for (int y=0;y<BoardSize;y++)
 					for (int x=0;x<BoardSize;x++)
 					{
@@ -197,7 +197,7 @@ namespace PocketWordBlock
 		{
 			_players[0]=new UserStrategy();
 			_players[1]=CheckedComputerStrategy();
-			for (int p=0;p<2;p++)
+			for (int p=0;p<_boards.Length;p++)
 			{
 				_boards[p]=new BoardState(BoardSize);
 				_boards[p].LetterChanged+=new LetterChangedEventHandler(Board_LetterChanged);
